@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Admob_Banner_Hide : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		StartCoroutine(HideBanner());
+	}
+
+	/// <summary>
+	/// Polls once a second and hides the banner whenever Controller.canPlay is true.
+	/// </summary>
+	public virtual IEnumerator HideBanner()
+	{
+		bool x = true;
+		for(;;)
+		{
+			yield return new WaitForSeconds(1);
+			if (Controller.canPlay == x)
+			{
+				AdmobAd.Instance().HideBannerAd();
+			}
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Admob_Banner_Refresh : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		StartCoroutine(Refresh());
+	}
+
+	/// <summary>
+	/// The first refresh comes 30 seconds after Start, then every 30 seconds while this component
+	/// lives.
+	/// </summary>
+	public virtual IEnumerator Refresh()
+	{
+		for(;;)
+		{
+			yield return new WaitForSeconds(30);
+			AdmobAd.Instance().RefreshBannerAd();
+		}
+	}
+}

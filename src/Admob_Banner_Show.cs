@@ -1,0 +1,13 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Admob_Banner_Show : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		// Shows the banner once, when this component starts.
+		AdmobAd.Instance().ShowBannerAd();
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Camera : MonoBehaviour
+{
+	public float speed;
+
+	public Camera()
+	{
+		speed = 10f;
+	}
+
+	public virtual void Update()
+	{
+		Vector3 pos = base.transform.position;
+		// Moves forward along z at speed units per second, whatever the frame rate.
+		var replacement0 = pos.z + speed * Time.deltaTime;
+		pos.z = replacement0;
+		base.transform.position = pos;
+	}
+}

@@ -1,0 +1,29 @@
+using Boo.Lang;
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class CityDestructor : MonoBehaviour
+{
+    public CityDestructor()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    /// <summary>
+    /// Removes the whole segment one second after the player leaves it, so it is not destroyed
+    /// while still in view.
+    /// </summary>
+    public virtual IEnumerator OnTriggerExit(Collider other)
+    {
+        if (other.tag == "Player")
+        {
+            yield return new WaitForSeconds(1f);
+            UnityEngine.Object.Destroy(base.transform.parent.gameObject);
+        }
+    }
+}

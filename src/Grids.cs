@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Grids : MonoBehaviour
+{
+public Transform main;
+
+public void Start () 
+{
+ main = GameObject.Find("Player").transform;
+}
+
+public void Update ()
+{
+	if(transform.position.z <= main.transform.position.z - 5)
+	{
+	Destroy(gameObject);
+	}
+}
+
+public void OnTriggerEnter(Collider other) 
+{
+ bool stop = true;	
+ // Any contact while playing and not yet crashed ends the run.
+ if (other.tag == "Player" && Controller.playerCrashed == false && Controller.canPlay == stop) 
+ {
+ // The shadow is destroyed, then Fall is sent to the object named "PlayerObject".
+ Destroy(GameObject.Find("PlayerShadow"));
+	
+ GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);
+ }
+}
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections;
+using UnityEngine;
+/// <summary>
+/// Spawns a magnet pickup at this object's x and z every 16 to 18 seconds.
+/// </summary>
+[Serializable]
+public class MagnetEmitter : MonoBehaviour
+{
+    public GameObject fuel;
+    public float interval;
+    public MagnetEmitter()
+    {
+        interval = 1f;
+    }
+    public virtual IEnumerator Start()
+    {
+        // Float bounds give any value in the 16 to 18 second range.
+        interval = UnityEngine.Random.Range(16f, 18f);
+        yield return new WaitForSeconds(interval);
+        Emitter();
+    }
+    public virtual void Emitter()
+    {
+        bool boo = true;
+        // The loop ends for good once the player crashes or fuel is false, because Start is only
+        // restarted inside this block.
+        if (!Controller.playerCrashed && Controller.fuel == boo)
+        {
+            GameObject gameObject = (GameObject)Instantiate(fuel);
+            float x = transform.position.x;
+            Vector3 vector = gameObject.transform.position;
+            float num;
+            Vector3 vector0;
+            float num0;
+            // Only x and z are copied; y comes from the prefab.
+            vector.x = num0 = x;
+            gameObject.transform.position = vector;
+            num = transform.position.z;
+            vector0 = gameObject.transform.position;
+            float num1;
+            vector0.z = num1 = num;
+            gameObject.transform.position = vector0;
+            StartCoroutine_Auto(Start());
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

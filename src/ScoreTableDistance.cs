@@ -1,0 +1,26 @@
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ScoreTableDistance : MonoBehaviour
+{
+    public ScoreTableDistance()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Shows the distance with one decimal, e.g. 123.456 becomes "123.5 m".
+        base.guiText.text = RuntimeServices.op_Addition(Controller.distance.ToString("F1"), " m");
+    }
+}

@@ -1,0 +1,30 @@
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ScoreTableRecord : MonoBehaviour
+{
+    public ScoreTableRecord()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Redrawn every frame so it follows changes to the record.
+        base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.record.ToString());
+    }
+
+    public virtual void UpdateRecord()
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ScoreTableScore : MonoBehaviour
+{
+    public ScoreTableScore()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Shows only the money collected in this run.
+        base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.money.ToString());
+    }
+}

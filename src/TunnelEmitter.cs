@@ -1,0 +1,47 @@
+using Boo.Lang;
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class TunnelEmitter : MonoBehaviour
+{
+    public float interval;
+    public GameObject tunnel;
+
+    public TunnelEmitter()
+    {
+        this.interval = 1f;
+    }
+
+    public virtual void Emitter()
+    {
+        bool flag = true;
+        // Only spawns while the player is alive and has fuel; otherwise the loop ends.
+        if (!Controller.playerCrashed && (Controller.fuel == flag))
+        {
+            GameObject obj2 = (GameObject) UnityEngine.Object.Instantiate(this.tunnel);
+            float x = base.transform.position.x;
+            Vector3 position = obj2.transform.position;
+            position.x = x;
+            obj2.transform.position = position;
+            float z = base.transform.position.z;
+            Vector3 vector5 = obj2.transform.position;
+            vector5.z = z;
+            obj2.transform.position = vector5;
+            base.StartCoroutine(this.Start());
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public virtual IEnumerator Start()
+    {
+        // Tunnels come every 12 to 18 seconds, at random.
+        this.interval = UnityEngine.Random.Range(12f, 18f);
+        yield return new WaitForSeconds(this.interval);
+        this.Emitter();
+    }
+}
