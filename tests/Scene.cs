@@ -1,6 +1,7 @@
 // Test helpers: a fresh engine and game state for each test, and the host's part (making the
 // objects a scene would hold, tapping, stepping frames).
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -9,12 +10,14 @@ using Xunit;
 
 public abstract class Scene
 {
+    /// <summary>Controller's statics as the game starts.</summary>
+    static readonly (FieldInfo, object)[] start = typeof(Controller).GetFields(BindingFlags.Public | BindingFlags.Static)
+        .Select(f => (f, f.GetValue(null))).ToArray();
+
     protected Scene()
     {
         Engine.Reset();
-        foreach (FieldInfo f in typeof(Controller).GetFields(BindingFlags.Public | BindingFlags.Static))
-            f.SetValue(null, Activator.CreateInstance(f.FieldType));
-        typeof(Controller).TypeInitializer.Invoke(null, null);
+        foreach (var (field, value) in start) field.SetValue(null, value);
         foreach (Type t in new[] { typeof(AdmobAd), typeof(GoogleGPGS) })
             t.GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
@@ -48,5 +51,9 @@ public abstract class Scene
     }
 
     /// <summary>Clicks the object's collider, as the engine does when a press lands on it.</summary>
-    protected static void Click(GameObject go) => go.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
+    protected static void Click(GameObject go)
+    {
+        Engine.Click(go);
+        Engine.Frame(0.1f);
+    }
 }

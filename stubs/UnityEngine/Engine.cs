@@ -14,6 +14,7 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<Object> toDestroy = new List<Object>();
         static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+        static readonly List<GameObject> clicked = new List<GameObject>();
         static string levelToLoad;
         internal static double time;
         static int frame;
@@ -24,7 +25,7 @@ namespace UnityEngine
         /// <summary>Empties the scene and puts every engine setting back to its start.</summary>
         public static void Reset()
         {
-            objects.Clear(); coroutines.Clear(); toDestroy.Clear(); touching.Clear(); clones.Clear();
+            objects.Clear(); coroutines.Clear(); clicked.Clear(); toDestroy.Clear(); touching.Clear(); clones.Clear();
             levelToLoad = null; time = 0; frame = 0;
             Time.timeScale = 1; Time.deltaTime = 0;
             Input.Clear(); Screen.Reset(); Application.Reset(); PlayerPrefs.DeleteAll();
@@ -47,6 +48,10 @@ namespace UnityEngine
             for (float t = frameLength; t < seconds + frameLength / 2; t += frameLength) Frame(frameLength);
         }
 
+        /// <summary>A press that lands on the object's collider: the next frame sends it
+        /// OnMouseDown, after Start and before Update.</summary>
+        public static void Click(GameObject target) => clicked.Add(target);
+
         /// <summary>Runs one frame of the given length in seconds.</summary>
         public static void Frame(float seconds)
         {
@@ -59,6 +64,8 @@ namespace UnityEngine
                     b.started = true;
                     b.Call("Start");
                 }
+            foreach (GameObject o in clicked.ToList()) o.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
+            clicked.Clear();
             List<MonoBehaviour> running = Scripts().Where(b => b.started).ToList();
             Each(running, "Update");
             foreach (Coroutine c in coroutines.ToList())
