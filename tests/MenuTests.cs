@@ -5,13 +5,6 @@ using Object = UnityEngine.Object;
 
 public class MenuTests : Scene
 {
-    /// <summary>Releases the mouse at a point in GUI coordinates (y from the top).</summary>
-    static void GuiClick(float x, float y)
-    {
-        Input.ReleaseMouse(x, Screen.height - y);
-        Engine.Frame(0.1f);
-    }
-
     static void Swipe(float x0, float y0, float x1, float y1)
     {
         Input.AddTouch(TouchPhase.Began, x0, y0);

@@ -50,10 +50,51 @@ public abstract class Scene
         Engine.Frame(0.1f);
     }
 
+    /// <summary>Releases the mouse at a point in GUI coordinates (y from the top).</summary>
+    protected static void GuiClick(float x, float y)
+    {
+        Input.ReleaseMouse(x, Screen.height - y);
+        Engine.Frame(0.1f);
+    }
+
     /// <summary>Clicks the object's collider, as the engine does when a press lands on it.</summary>
     protected static void Click(GameObject go)
     {
         Engine.Click(go);
         Engine.Frame(0.1f);
     }
+}
+
+/// <summary>A booted game and a city scene: "Player", "PlayerShadow" and the character made
+/// through PlayerEmitter, whose clips are named after its fields.</summary>
+public abstract class City : Scene
+{
+    protected readonly GameObject controller, player, shadow, scoreTable = Prefab("ScoreTable");
+    protected readonly PlayerObject rider;
+
+    protected City()
+    {
+        controller = Make("Controller", typeof(Controller), typeof(AudioSource));
+        Engine.Run(6.1f);
+        player = Make("Player", typeof(Player), typeof(Collider), typeof(AudioSource));
+        player.tag = "Player";
+        shadow = Make("PlayerShadow", typeof(PlayerShadow), typeof(Animation));
+        var character = Prefab("Character", typeof(PlayerObject), typeof(Animation), typeof(AudioSource)).GetComponent<PlayerObject>();
+        foreach (FieldInfo f in typeof(PlayerObject).GetFields().Where(f => f.FieldType == typeof(AudioClip) || f.FieldType == typeof(AnimationClip)))
+        {
+            var clip = (UnityEngine.Object)Activator.CreateInstance(f.FieldType);
+            clip.name = f.Name;
+            f.SetValue(character, clip);
+        }
+        character.scoreTable = scoreTable;
+        Add<PlayerEmitter>("PlayerEmitter").player01 = character.gameObject;
+        Engine.Frame(0.1f);
+        rider = GameObject.Find("PlayerObject").GetComponent<PlayerObject>();
+    }
+
+    /// <summary>An object with a collider of its own at the given place.</summary>
+    protected static GameObject Thing(string name, Type script, float x, float z) =>
+        At(Make(name, script, typeof(Collider)), x, 0, z);
+
+    protected bool Crashed => Controller.playerCrashed && !shadow && rider.animation.playing == "playerFall";
 }
