@@ -35,6 +35,7 @@ public class TimesController2 : MonoBehaviour
             base.transform.position = position;
         }
         // Fuel runs out below 0.06; the low warning starts below 0.1.
+        if (Controller.fuel && base.transform.localPosition.x < 0.06f) GameObject.Find("PlayerObject").SendMessage("NoFuel", SendMessageOptions.DontRequireReceiver);
         Controller.fuel = base.transform.localPosition.x >= 0.06f;
         Controller.lowFuel = base.transform.localPosition.x < 0.1f;
     }
