@@ -356,13 +356,18 @@ public class MenuTests : Scene
         Engine.Run(0.9f);
         Assert.Empty(Engine.clones);
         Engine.Run(0.2f);
-        GameObject shown = Assert.Single(Engine.clones);
-        Controller.showingQuestion = true;
-        GuiClick(240, 100);
-        Engine.Frame(0.1f);
-        Assert.StartsWith("market://", Application.openedURL);
-        Assert.False(Controller.showingQuestion);
-        Assert.False(shown);
+        Assert.Single(Engine.clones);
+        foreach (GameObject popup in new[] { entry.entry_CrossPromotion_01, entry.entry_CrossPromotion_02, entry.entry_CrossPromotion_03 })
+        {
+            Engine.Reset();
+            var shown = (GameObject)Object.Instantiate(popup);
+            Controller.showingQuestion = true;
+            GuiClick(240, 100);
+            Engine.Frame(0.1f);
+            Assert.StartsWith("market://", Application.openedURL);
+            Assert.False(Controller.showingQuestion);
+            Assert.False(shown);
+        }
     }
 
     [Fact]
