@@ -43,7 +43,7 @@ public class StreetTests : City
         Engine.Run(20f);
         (Controller.playerCrashed, Controller.fuel) = (false, false);
         Engine.Run(20f);
-        Assert.Empty(Engine.clones.Where(c => c.name.Contains("Spawn")));
+        Assert.DoesNotContain(Engine.clones, c => c.name.Contains("Spawn"));
         Controller.fuel = true;
         Engine.Run(20f);
         Assert.All(again, t => Assert.NotEqual(0, Spawned(t)));
