@@ -5,15 +5,6 @@ using Object = UnityEngine.Object;
 
 public class MenuTests : Scene
 {
-    static void Swipe(float x0, float y0, float x1, float y1)
-    {
-        Input.AddTouch(TouchPhase.Began, x0, y0);
-        Engine.Frame(0.1f);
-        Input.AddTouch(TouchPhase.Ended, x1, y1);
-        Engine.Frame(0.1f);
-        Engine.Run(0.3f);
-    }
-
     [Fact]
     public void MainMenuButtonsLoadTheirLevelsOpenUrlsAndQuit()
     {
@@ -264,7 +255,6 @@ public class MenuTests : Scene
     static GameObject Location(Type type)
     {
         GameObject button = Make("Location", type, typeof(GUITexture), typeof(AudioSource));
-        button.SendMessage("Start", SendMessageOptions.DontRequireReceiver);
         type.GetField("backGroundLoading").SetValue(button.GetComponent(type), Prefab("Loading"));
         return button;
     }

@@ -97,17 +97,11 @@ public class RideTests : City
         Assert.False(Controller.isJumping);
         Assert.Equal(("run", "skateDown", true), (rider.animation.playing, rider.audio.lastClip.name, player.audio.isPlaying));
 
-        Input.AddTouch(TouchPhase.Began, 200, 500);
-        Engine.Frame(0.1f);
-        Input.AddTouch(TouchPhase.Ended, 220, 100);
-        Engine.Frame(0.1f);
+        Swipe(200, 500, 220, 100);
         Assert.Equal((true, false, "crouch"), (Controller.isCrouch, Controller.isJumping, rider.animation.playing));
         Engine.Run(0.6f);
         Assert.False(Controller.isCrouch);
-        Input.AddTouch(TouchPhase.Began, 200, 100);
-        Engine.Frame(0.1f);
-        Input.AddTouch(TouchPhase.Ended, 220, 500);
-        Engine.Frame(0.1f);
+        Swipe(200, 100, 220, 500);
         Assert.True(Controller.isJumping);
     }
 

@@ -50,6 +50,16 @@ public abstract class Scene
         Engine.Frame(0.1f);
     }
 
+    /// <summary>A touch that begins at one point and ends at the other, then 0.3 s more.</summary>
+    protected static void Swipe(float x0, float y0, float x1, float y1)
+    {
+        Input.AddTouch(TouchPhase.Began, x0, y0);
+        Engine.Frame(0.1f);
+        Input.AddTouch(TouchPhase.Ended, x1, y1);
+        Engine.Frame(0.1f);
+        Engine.Run(0.3f);
+    }
+
     /// <summary>Releases the mouse at a point in GUI coordinates (y from the top).</summary>
     protected static void GuiClick(float x, float y)
     {

@@ -35,12 +35,7 @@ namespace UnityEngine
 
         /// <summary>An object kept out of the scene (not found, updated or touched), to be
         /// copied by Instantiate.</summary>
-        public static GameObject Prefab(string name)
-        {
-            var prefab = new GameObject(name, true);
-            prefab.Attach(new Transform());
-            return prefab;
-        }
+        public static GameObject Prefab(string name) => new GameObject(name) { prefab = true };
 
         /// <summary>Runs frames of the given length for the given time.</summary>
         public static void Run(float seconds, float frameLength = 0.1f)
@@ -69,7 +64,7 @@ namespace UnityEngine
             List<MonoBehaviour> running = Scripts().Where(b => b.started).ToList();
             Each(running, "Update");
             foreach (Coroutine c in coroutines.ToList())
-                if (c.frame < frame && time + 1e-6 >= c.until && !c.owner.destroyed && coroutines.Contains(c)) Step(c);
+                if (c.frame < frame && time + 1e-6 >= c.until && !c.owner.destroyed) Step(c);
             Triggers();
             Each(running, "LateUpdate");
             foreach (MonoBehaviour b in running.Where(b => b.live && b.enabled))
