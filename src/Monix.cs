@@ -209,7 +209,7 @@ public class ButtonShop : MonoBehaviour {
 				if (GameObject.Find("iap") == null) {
 					audio.Play();
 					if (GameObject.Find("iap") == null) {
-						Instantiate(iap);
+						Instantiate(iap).name = "iap";
 					}
 					// The parent is destroyed after the store opens, so this button's own object
 					// goes with it.
@@ -222,7 +222,7 @@ public class ButtonShop : MonoBehaviour {
 	void OnMouseDown() {
 		audio.Play();
 		if (GameObject.Find("iap") == null) {
-			Instantiate(iap);
+			Instantiate(iap).name = "iap";
 		}
 		Destroy(transform.parent.gameObject);
 	}

@@ -49,10 +49,10 @@ public class MenuTests : Scene
     [Fact]
     public void ExitWaitsWhileStoreOrQuestionIsOpen()
     {
+        GameObject store = OpenStore();
         GameObject exit = Make("Exit", typeof(ButtonExit), typeof(GUITexture));
-        GameObject iap = Make("iap");
         Tap(exit);
-        Object.Destroy(iap);
+        Object.Destroy(store);
         Controller.showingQuestion = true;
         Tap(exit);
         Assert.False(Application.quitRequested);
@@ -281,15 +281,15 @@ public class MenuTests : Scene
         Tap(Location(typeof(ButtonLocation03)));
         Click(Location(typeof(ButtonLocation02)));
         Controller.location03 = 1;
-        foreach (string overlay in new[] { "info", "iap" })
+        foreach (bool store in new[] { false, true })
         {
-            GameObject open = Make(overlay);
+            GameObject open = store ? OpenStore() : Make("info");
             Tap(Location(typeof(ButtonLocation03)));
             Tap(Location(typeof(ButtonLocation01)));
             Object.Destroy(open);
         }
         Assert.Equal(1, Controller.location);
-        Assert.Empty(Engine.clones);
+        Assert.Equal("iap", Assert.Single(Engine.clones).name);
     }
 
     [Fact]
@@ -317,14 +317,23 @@ public class MenuTests : Scene
         {
             Engine.Reset();
             GameObject panel = Make("Panel");
-            var shop = Add<ButtonShop>("Shop", typeof(GUITexture), typeof(AudioSource));
-            shop.transform.parent = panel.transform;
-            shop.iap = Prefab("iap");
-            if (tap) Tap(shop.gameObject); else Click(shop.gameObject);
+            OpenStore(panel, tap);
+            OpenStore(Make("Panel"), !tap);
             Engine.Run(0.2f);
-            Assert.Equal("iap(Clone)", Assert.Single(Engine.clones).name);
+            Assert.Equal("iap", Assert.Single(Engine.clones).name);
             Assert.False(panel);
         }
+    }
+
+    /// <summary>Opens the store through a ButtonShop on the panel, by tap or by collider click;
+    /// returns the store.</summary>
+    static GameObject OpenStore(GameObject panel = null, bool tap = false)
+    {
+        var shop = Add<ButtonShop>("Shop", typeof(GUITexture), typeof(AudioSource));
+        shop.transform.parent = (panel ?? Make("Panel")).transform;
+        shop.iap = Prefab("iap");
+        if (tap) Tap(shop.gameObject); else Click(shop.gameObject);
+        return GameObject.Find("iap");
     }
 
     static GameObject Popup(Type button)
