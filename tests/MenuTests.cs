@@ -372,6 +372,7 @@ public class MenuTests : Scene
     [Fact]
     public void PopupTakesTheLandscapeRectOnWideScreens()
     {
+        Screen.SetResolution(480, 800, true);
         Object.Instantiate(Popup(typeof(Entry_CrossPromotion_Button_Yes)));
         GuiClick(400, 600);
         Assert.Null(Application.openedURL);

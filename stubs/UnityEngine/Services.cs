@@ -76,7 +76,7 @@ namespace UnityEngine
         public static ScreenOrientation orientation { get; set; }
         public static int sleepTimeout { get; set; }
         public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
-        internal static void Reset() { width = 480; height = 800; orientation = ScreenOrientation.Portrait; sleepTimeout = 0; }
+        internal static void Reset() { width = 720; height = 1280; orientation = ScreenOrientation.Portrait; sleepTimeout = 0; }
         static Screen() => Reset();
     }
 
