@@ -17,8 +17,8 @@ public class ButtonLocation01 : MonoBehaviour
         {
             if (guiTexture.HitTest(Input.mousePosition))
             {
-                // Ignores taps while an "info" or "iap" overlay is open. OnMouseDown does not
-                // apply this guard.
+                // Ignores taps while an "info" or "iap" overlay is open. OnMouseDown applies the
+                // same guard.
                 if ((GameObject.Find("info") == null) && (GameObject.Find("iap") == null))
                 {
                     audio.Play();
@@ -31,8 +31,11 @@ public class ButtonLocation01 : MonoBehaviour
 
     public void OnMouseDown()
     {
-        audio.Play();
-        Controller.location = 1;
-        Instantiate(backGroundLoading);
+        if ((GameObject.Find("info") == null) && (GameObject.Find("iap") == null))
+        {
+            audio.Play();
+            Controller.location = 1;
+            Instantiate(backGroundLoading);
+        }
     }
 }

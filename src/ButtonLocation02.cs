@@ -16,7 +16,7 @@ public class ButtonLocation02 : MonoBehaviour
             if (guiTexture.HitTest(Input.mousePosition))
             {
                 // Taps are blocked while an "info" or "iap" overlay exists. The OnMouseDown path
-                // skips this check.
+                // checks the same.
                 if ((GameObject.Find("info") == null) && (GameObject.Find("iap") == null))
                 {
                     if (Controller.location02 == 1)
@@ -32,7 +32,7 @@ public class ButtonLocation02 : MonoBehaviour
 
     public void OnMouseDown()
     {
-        if (Controller.location02 == 1)
+        if ((Controller.location02 == 1) && (GameObject.Find("info") == null) && (GameObject.Find("iap") == null))
         {
             audio.Play();
             Controller.location = 2;

@@ -14,8 +14,8 @@ public class ButtonLocation03 : MonoBehaviour
         {
             if (guiTexture.HitTest(Input.mousePosition))
             {
-                // Overlay guard for the tap path only. The OnMouseDown path below ignores open
-                // overlays.
+                // Overlay guard for the tap path. The OnMouseDown path below checks open
+                // overlays too.
                 if ((GameObject.Find("info") == null) && (GameObject.Find("iap") == null))
                 {
                     if (Controller.location03 == 1)
@@ -31,7 +31,7 @@ public class ButtonLocation03 : MonoBehaviour
 
     public void OnMouseDown()
     {
-        if (Controller.location03 == 1)
+        if ((Controller.location03 == 1) && (GameObject.Find("info") == null) && (GameObject.Find("iap") == null))
         {
             audio.Play();
             Controller.location = 3;

@@ -286,6 +286,8 @@ public class MenuTests : Scene
             GameObject open = store ? OpenStore() : Make("info");
             Tap(Location(typeof(ButtonLocation03)));
             Tap(Location(typeof(ButtonLocation01)));
+            Click(Location(typeof(ButtonLocation01)));
+            Click(Location(typeof(ButtonLocation03)));
             Object.Destroy(open);
         }
         Assert.Equal(1, Controller.location);
