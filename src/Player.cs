@@ -54,8 +54,9 @@ public void Update ()
 	Vector3 pos02 = transform.position;
 	pos02.x = posBack02;
 	transform.position = pos02;
+	}
 	
-		// The clamp also catches this frame's arrow-key moves, but only while the run is playable.
+		// The clamp also catches this frame's arrow-key moves, whether or not the run is playable.
 		// Either way x ends up between -0.79 and 1.07.
 		if(transform.position.x >= 1.08f)
 		{
@@ -73,6 +74,5 @@ public void Update ()
 		transform.position = backPos03;
 		}
 	
- }
 }
 }

@@ -72,13 +72,10 @@ public class RideTests : City
     }
 
     [Fact]
-    public void SteeringIsClampedOnlyWhilePlaying()
+    public void SteeringIsClampedAlsoWhenNotPlaying()
     {
         Input.PressKey("right");
         Engine.Run(1f);
-        Assert.Equal(2, player.transform.position.x, 3);
-        Controller.canPlay = true;
-        Engine.Frame(0.1f);
         Assert.Equal(1.07f, player.transform.position.x, 3);
     }
 
