@@ -17,11 +17,10 @@ public class Admob_Banner_Hide : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator HideBanner()
 	{
-		bool x = true;
 		for(;;)
 		{
 			yield return new WaitForSeconds(1);
-			if (Controller.canPlay == x)
+			if (Controller.canPlay)
 			{
 				AdmobAd.Instance().HideBannerAd();
 			}

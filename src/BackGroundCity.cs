@@ -16,8 +16,7 @@ public class BackGroundCity : MonoBehaviour
     {
         float num = main.transform.position.z + 28;
         Vector3 vector = transform.position;
-        float num0;
-        vector.z = num0 = num;
+        vector.z = num;
         transform.position = vector;
     }
     public virtual void Main()

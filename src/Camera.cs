@@ -16,8 +16,7 @@ public class Camera : MonoBehaviour
 	{
 		Vector3 pos = base.transform.position;
 		// Moves forward along z at speed units per second, whatever the frame rate.
-		var replacement0 = pos.z + speed * Time.deltaTime;
-		pos.z = replacement0;
+		pos.z = pos.z + speed * Time.deltaTime;
 		base.transform.position = pos;
 	}
 }

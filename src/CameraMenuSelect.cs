@@ -25,16 +25,14 @@ public class CameraMenuSelect : MonoBehaviour
 		{
 			float num = base.transform.position.x + 2 * Time.deltaTime;
 			Vector3 position = base.transform.position;
-			float replacement0 = num;
-			position.x = replacement0;
+			position.x = num;
 			base.transform.position = position;
 		}
 		if (!(base.transform.position.x < target.transform.position.x))
 		{
 			float num = base.transform.position.x - 2 * Time.deltaTime;
 			Vector3 position = base.transform.position;
-			float replacement1 = num;
-			position.x = replacement1;
+			position.x = num;
 			base.transform.position = position;
 		}
 

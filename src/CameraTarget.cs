@@ -23,48 +23,42 @@ public class CameraTarget : MonoBehaviour
 		{
 			float num = player01.transform.position.x + 0.4f;
 			Vector3 position = base.transform.position;
-			float replacement0 = num;
-			position.x = replacement0;
+			position.x = num;
 			base.transform.position = position;
 		}
 		if (Controller.player == 2)
 		{
 			float num = player02.transform.position.x + 0.4f;
 			Vector3 position = base.transform.position;
-			float replacement1 = num;
-			position.x = replacement1;
+			position.x = num;
 			base.transform.position = position;
 		}
 		if (Controller.player == 3)
 		{
 			float num = player03.transform.position.x + 0.4f;
 			Vector3 position = base.transform.position;
-			float replacement2 = num;
-			position.x = replacement2;
+			position.x = num;
 			base.transform.position = position;
 		}
 		if (Controller.player == 4)
 		{
 			float num = player04.transform.position.x + 0.4f;
 			Vector3 position = base.transform.position;
-			float replacement3 = num;
-			position.x = replacement3;
+			position.x = num;
 			base.transform.position = position;
 		}
 		if (Controller.player == 5)
 		{
 			float num = player05.transform.position.x + 0.4f;
 			Vector3 position = base.transform.position;
-			float replacement4 = num;
-			position.x = replacement4;
+			position.x = num;
 			base.transform.position = position;
 		}
 		if (Controller.player == 6)
 		{
 			float num = player06.transform.position.x + 0.4f;
 			Vector3 position = base.transform.position;
-			float replacement5 = num;
-			position.x = replacement5;
+			position.x = num;
 			base.transform.position = position;
 		}
 	}

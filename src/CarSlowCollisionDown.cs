@@ -24,8 +24,7 @@ public class CarSlowCollisionDown : MonoBehaviour
 		// Moves toward −z in world space at 2 units per second.
 		float num = base.transform.position.z - speed * Time.deltaTime;
 		Vector3 position = base.transform.position;
-		float replacement0 = num;
-		position.z = replacement0;
+		position.z = num;
 		base.transform.position = position;
 		// Removed once it is 5 or more units behind the player's z.
 		if (!(base.transform.position.z > main.transform.position.z - 5))
@@ -40,14 +39,13 @@ public class CarSlowCollisionDown : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool x = true;
 		if (other.tag == "Player")
 		{
 			if (!Controller.playerCrashed)
 			{
 				if (!Controller.isJumping)
 				{
-					if (Controller.canPlay == x)
+					if (Controller.canPlay)
 					{
 						UnityEngine.Object.Destroy(GameObject.Find("PlayerShadow"));
 						GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);

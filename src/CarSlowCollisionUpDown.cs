@@ -23,8 +23,7 @@ public class CarSlowCollisionUpDown : MonoBehaviour
 	{
 		float num = base.transform.position.z - speed * Time.deltaTime;
 		Vector3 position = base.transform.position;
-		float replacement0 = num;
-		position.z = replacement0;
+		position.z = num;
 		base.transform.position = position;
 		// Removed once it is 5 units or more behind the player.
 		if (!(base.transform.position.z > main.transform.position.z - 5))
@@ -38,12 +37,11 @@ public class CarSlowCollisionUpDown : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool x = true;
 		if (other.tag == "Player")
 		{
 			if (!Controller.playerCrashed)
 			{
-				if (Controller.canPlay == x)
+				if (Controller.canPlay)
 				{
 					UnityEngine.Object.Destroy(GameObject.Find("PlayerShadow"));
 					GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);

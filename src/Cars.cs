@@ -29,12 +29,11 @@ public class Cars : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool x = true;
 		if (other.tag == "Player")
 		{
 			if (!Controller.playerCrashed)
 			{
-				if (Controller.canPlay == x)
+				if (Controller.canPlay)
 				{
 					UnityEngine.Object.Destroy(GameObject.Find("PlayerShadow"));
 					GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);

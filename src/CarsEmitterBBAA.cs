@@ -25,11 +25,9 @@ public class CarsEmitterBBAA : MonoBehaviour
 
 	public virtual void Emitter()
 	{
-		bool flag;
-		bool flag2 = flag = true;
 		// A skipped spawn does not stop the loop, so spawning resumes once the conditions hold
 		// again.
-		if (!Controller.playerCrashed && Controller.fuel == flag2 && Controller.canPlay == flag)
+		if (!Controller.playerCrashed && Controller.fuel && Controller.canPlay)
 		{
 			// Indices run 0–7, so vehicles needs at least eight entries.
 			var clone = (GameObject) UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, 8)]);

@@ -20,8 +20,7 @@ public class CarsEmitterHolderBAA : MonoBehaviour
 		// Stays 30 units ahead of the player on z, so spawned cars appear that far ahead.
 		float num = main.transform.position.z + 30;
 		Vector3 position = base.transform.position;
-		float replacement0 = num;
-		position.z = replacement0;
+		position.z = num;
 		base.transform.position = position;
 	}
 

@@ -21,8 +21,7 @@ public class CarsEmitterHolderBBA : MonoBehaviour
         // Example: player at z 100 puts the holder at z 130, so spawns appear ahead of the player.
         float num = main.transform.position.z + 30;
         Vector3 vector = transform.position;
-        float num0;
-        vector.z = num0 = num;
+        vector.z = num;
         transform.position = vector;
     }
     public virtual IEnumerator Restart()
@@ -31,33 +30,21 @@ public class CarsEmitterHolderBBA : MonoBehaviour
         int xRange = UnityEngine.Random.Range(1, 4);
         if (xRange == 1)
         {
-            float num;
-            float num0 = num = -0.56f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = -0.56f;
+            transform.position = vector;
         }
         if (xRange == 2)
         {
-            float num;
-            float num0 = num = 0.1f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = 0.1f;
+            transform.position = vector;
         }
         if (xRange == 3)
         {
-            float num;
-            float num0 = num = 0.92f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = 0.92f;
+            transform.position = vector;
         }
         yield return new WaitForSeconds(0.1f);
         // Calling Start again re-finds the player and starts a new Restart, giving an endless lane

@@ -18,8 +18,7 @@ public class CarsEmitterHolderBBAA : MonoBehaviour
     {
         float num = main.transform.position.z + 30;
         Vector3 vector = transform.position;
-        float num0;
-        vector.z = num0 = num;
+        vector.z = num;
         transform.position = vector;
     }
     public virtual IEnumerator Restart()
@@ -28,44 +27,28 @@ public class CarsEmitterHolderBBAA : MonoBehaviour
         int xRange = UnityEngine.Random.Range(1, 5);
         if (xRange == 1)
         {
-            float num;
             // Only x changes; y keeps its value and z is overwritten each frame in Update.
-            float num0 = num = -0.9920501f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = -0.9920501f;
+            transform.position = vector;
         }
         if (xRange == 2)
         {
-            float num;
-            float num0 = num = -0.2295544f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = -0.2295544f;
+            transform.position = vector;
         }
         if (xRange == 3)
         {
-            float num;
-            float num0 = num = 0.6151857f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = 0.6151857f;
+            transform.position = vector;
         }
         if (xRange == 4)
         {
-            float num;
-            float num0 = num = 1.424365f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = 1.424365f;
+            transform.position = vector;
         }
         yield return new WaitForSeconds(0.1f);
         // Start re-runs the player lookup each cycle, so a replaced "Player" object is picked up

@@ -20,10 +20,9 @@ public void Update ()
 
 public void OnTriggerEnter(Collider other) 
 {
- bool stop = true;	
  // A low obstacle. Only a jump clears it, and any other contact during play removes the shadow and
  // makes the rider fall.
- if (other.tag == "Player" && Controller.playerCrashed == false &&  Controller.isJumping == false && Controller.canPlay == stop)
+ if (other.tag == "Player" && Controller.playerCrashed == false &&  Controller.isJumping == false && Controller.canPlay)
  {	
  // Must run before the flags change, since a crash disables further hits.
  Destroy(GameObject.Find("PlayerShadow"));

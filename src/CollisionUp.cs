@@ -20,11 +20,9 @@ public void Update ()
 
 public void OnTriggerEnter(Collider other) 
 {
- bool stop = true;
-	
  // A high obstacle. Only a crouch clears it, and any other contact during play removes the shadow
  // and makes the rider fall.
- if (other.tag == "Player" && Controller.playerCrashed == false && Controller.isCrouch == false && Controller.canPlay == stop) 
+ if (other.tag == "Player" && Controller.playerCrashed == false && Controller.isCrouch == false && Controller.canPlay) 
  {
  Destroy(GameObject.Find("PlayerShadow"));
     

@@ -20,10 +20,8 @@ public void Update ()
 
 public void OnTriggerEnter(Collider other) 
 {
- bool stop = true;
-	
  // Cannot be dodged. Any contact while playing and not yet crashed ends the run.
- if (other.tag == "Player" && Controller.playerCrashed == false && Controller.canPlay == stop) 
+ if (other.tag == "Player" && Controller.playerCrashed == false && Controller.canPlay) 
  {
  // The shadow is destroyed, then Fall is sent to the object named "PlayerObject".
  Destroy(GameObject.Find("PlayerShadow"));

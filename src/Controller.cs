@@ -124,9 +124,8 @@ public class Controller : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool boo = true;
         // Set mouse true only on the frame space is first pressed, and false on every other frame.
-        if (canPlay == boo && !isPaused)
+        if (canPlay && !isPaused)
         {
             if (Input.GetKeyDown("space") && !mouse)
             {

@@ -11,8 +11,7 @@ public class LaneSet : MonoBehaviour
     {
         float num = laneSet.transform.position.z;
         Vector3 vector = transform.position;
-        float num0;
-        vector.z = num0 = num;
+        vector.z = num;
         transform.position = vector;
     }
     public virtual void Main()

@@ -22,25 +22,20 @@ public class MagnetEmitter : MonoBehaviour
     }
     public virtual void Emitter()
     {
-        bool boo = true;
         // The loop ends for good once the player crashes or fuel is false, because Start is only
         // restarted inside this block.
-        if (!Controller.playerCrashed && Controller.fuel == boo)
+        if (!Controller.playerCrashed && Controller.fuel)
         {
-            GameObject gameObject = (GameObject)Instantiate(fuel);
+            GameObject clone = (GameObject)Instantiate(fuel);
             float x = transform.position.x;
-            Vector3 vector = gameObject.transform.position;
-            float num;
-            Vector3 vector0;
-            float num0;
+            Vector3 vector = clone.transform.position;
             // Only x and z are copied; y comes from the prefab.
-            vector.x = num0 = x;
-            gameObject.transform.position = vector;
-            num = transform.position.z;
-            vector0 = gameObject.transform.position;
-            float num1;
-            vector0.z = num1 = num;
-            gameObject.transform.position = vector0;
+            vector.x = x;
+            clone.transform.position = vector;
+            float z = transform.position.z;
+            Vector3 vector0 = clone.transform.position;
+            vector0.z = z;
+            clone.transform.position = vector0;
             StartCoroutine_Auto(Start());
         }
     }

@@ -18,8 +18,7 @@ public class MagnetEmitterHolder : MonoBehaviour
     {
         float num = main.transform.position.z + 30;
         Vector3 vector = transform.position;
-        float num0;
-        vector.z = num0 = num;
+        vector.z = num;
         transform.position = vector;
     }
     public virtual IEnumerator Restart()
@@ -28,33 +27,21 @@ public class MagnetEmitterHolder : MonoBehaviour
         int xRange = UnityEngine.Random.Range(1, 4);
         if (xRange == 1)
         {
-            float num;
-            float num0 = num = -0.21f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = -0.21f;
+            transform.position = vector;
         }
         if (xRange == 2)
         {
-            float num;
-            float num0 = num = 0.52f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = 0.52f;
+            transform.position = vector;
         }
         if (xRange == 3)
         {
-            float num;
-            float num0 = num = 1.18f;
-            Vector3 vector;
-            Vector3 vector0 = vector = transform.position;
-            float num1;
-            vector0.x = num1 = num0;
-            transform.position = vector0;
+            Vector3 vector = transform.position;
+            vector.x = 1.18f;
+            transform.position = vector;
         }
         yield return new WaitForSeconds(0.1f);
         // Start re-finds "Player" and starts Restart again, so the lane changes keep going.

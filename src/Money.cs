@@ -19,8 +19,7 @@ public class Money : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool ms = true;
-		if (Controller.magnet == ms) {
+		if (Controller.magnet) {
 			// The magnet only pulls coins in a band from 1 behind to 6 ahead of the player, moving
 			// them at 10 units per second.
 			if (!(transform.position.z > main.transform.position.z + 6)) { 

@@ -14,9 +14,8 @@ public class MoneyEmitter : MonoBehaviour {
 	}
 	
 	public void Emitter() {
-		bool fu = true;
 		if (!Controller.playerCrashed) {
-			if (Controller.fuel == fu) {
+			if (Controller.fuel) {
 			// The index range is 0 to 3 because the int Random.Range excludes its max, so the
 			// money array needs at least four prefabs.
 			GameObject go = (GameObject)Instantiate(money[Random.Range(0,4)]);

@@ -42,9 +42,8 @@ public class Pause : MonoBehaviour {
 
 	void OnGUI()
 	{
-        bool p = true;
 		GUI.skin = mainSkin;
-		if (Controller.isPaused == p) {
+		if (Controller.isPaused) {
 			
 			if (GUI.Button(new Rect(positionXMenu,positionYMenu,sizeXMenu,sizeYMenu), buttonMenuTexture)) {
 				Controller.volume = 5;

@@ -154,7 +154,6 @@ public void MagnetSound()
 	
 public IEnumerator Jump()
 {  
-    bool stop = true;
     // The integer Range excludes its upper bound, so this is 1 or 2, each half the time.
     jumpAnimation = Random.Range(1, 3);
     
@@ -176,7 +175,7 @@ public IEnumerator Jump()
 	yield return new WaitForSeconds(0.6f);
 	// Only restores the run state if play is still on after 0.6 s. After a crash both the fall
 	// animation and isJumping stay as they are.
-	if(Controller.canPlay == stop)
+	if(Controller.canPlay)
 	{
 	Controller.isJumping = false;
 	GetComponent<AudioSource>().PlayOneShot(skateDown);
@@ -187,12 +186,11 @@ public IEnumerator Jump()
 
 public IEnumerator Crouch()
 { 
-    bool stop = true;
 	GetComponent<Animation>().Play(crouch.name);
 	Controller.isCrouch = true;
 	yield return new WaitForSeconds(0.6f);
 	// As with Jump, a crash during the crouch leaves isCrouch set and the fall animation running.
-	if(Controller.canPlay == stop)
+	if(Controller.canPlay)
 	{
     GetComponent<Animation>().Play(run.name);
 	Controller.isCrouch = false;

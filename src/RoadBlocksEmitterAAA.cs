@@ -20,9 +20,8 @@ public IEnumerator Start ()
 
 public void Emitter()
 {
- bool stop = true;
  // Spawning is skipped, but the loop keeps running, while crashed, out of fuel or not playable.
- if(Controller.playerCrashed == false && Controller.fuel == stop && Controller.canPlay == stop)
+ if(Controller.playerCrashed == false && Controller.fuel && Controller.canPlay)
  {
     // The integer Range yields 0 to 39, so vehicles needs at least 40 entries.
     GameObject go = (GameObject)Instantiate(vehicles[Random.Range(0,40)]);

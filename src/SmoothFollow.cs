@@ -44,8 +44,7 @@ public class SmoothFollow : MonoBehaviour
 		base.transform.position -= quaternion * Vector3.forward * distance;
 		num2 = num4;
 		Vector3 position = base.transform.position;
-		var replacement0 = num2;
-		position.y = replacement0;
+		position.y = num2;
 		base.transform.position = position;
 		// Aims only after the final position is set.
 		base.transform.LookAt(target);

@@ -16,9 +16,8 @@ public class TimesEmitter : MonoBehaviour
 
     public virtual void Emitter()
     {
-        bool flag = true;
         // Only spawns while the player is alive and has fuel; otherwise the loop stops for good.
-        if (!Controller.playerCrashed && (Controller.fuel == flag))
+        if (!Controller.playerCrashed && Controller.fuel)
         {
             GameObject obj2 = (GameObject) UnityEngine.Object.Instantiate(this.fuel);
             float x = base.transform.position.x;

@@ -16,9 +16,8 @@ public class TunnelEmitter : MonoBehaviour
 
     public virtual void Emitter()
     {
-        bool flag = true;
         // Only spawns while the player is alive and has fuel; otherwise the loop ends.
-        if (!Controller.playerCrashed && (Controller.fuel == flag))
+        if (!Controller.playerCrashed && Controller.fuel)
         {
             GameObject obj2 = (GameObject) UnityEngine.Object.Instantiate(this.tunnel);
             float x = base.transform.position.x;

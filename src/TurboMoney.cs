@@ -8,10 +8,9 @@ public AnimationClip tMoneyHide;
 
 	
 	void Update () {
-		bool fu = true;
         if (Input.GetMouseButton(0)) {
-            if (Controller.fuel == fu) {
-                if (Controller.canPlay == fu) {
+            if (Controller.fuel) {
+                if (Controller.canPlay) {
                     if (!Controller.playerCrashed) {
                         // Bonus grows at 8 per second of holding; for example, 2.5 seconds held
                         // gives 20.
@@ -24,7 +23,7 @@ public AnimationClip tMoneyHide;
         // The bonus is banked on release whether or not fuel or the crash state allowed it to
         // grow.
         if (Input.GetMouseButtonUp(0)) {
-            if (Controller.canPlay == fu) {
+            if (Controller.canPlay) {
                 // The cast truncates, so a bonus of 19.9 adds 19 to money.
                 Controller.money = (int)(Controller.money + Controller.turboMoney);
                 Controller.turboMoney = 0;
