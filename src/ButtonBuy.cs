@@ -15,86 +15,74 @@ public class ButtonBuy : MonoBehaviour
         // than 0 or 1 leaves the button where it was.
         if ((Controller.player == 1) && (Controller.player01 == 1))
         {
-            var x02 = 2;
             var v = transform.position;
-            v.x = x02;
+            v.x = 2;
             transform.position = v;
         }
         if ((Controller.player == 1) && (Controller.player01 == 0))
         {
-            var x02 = (float)0.74;
             var v = transform.position;
-            v.x = x02;
+            v.x = 0.74f;
             transform.position = v;
         }
         if ((Controller.player == 2) && (Controller.player02 == 1))
         {
-            var x03 = 2;
             var v = transform.position;
-            v.x = x03;
+            v.x = 2;
             transform.position = v;
         }
         if ((Controller.player == 2) && (Controller.player02 == 0))
         {
-            var x03 = (float)0.74;
             var v = transform.position;
-            v.x = x03;
+            v.x = 0.74f;
             transform.position = v;
         }
         if ((Controller.player == 3) && (Controller.player03 == 1))
         {
-            var x04 = 2;
             var v = transform.position;
-            v.x = x04;
+            v.x = 2;
             transform.position = v;
         }
         if ((Controller.player == 3) && (Controller.player03 == 0))
         {
-            var x04 = (float)0.74;
             var v = transform.position;
-            v.x = x04;
+            v.x = 0.74f;
             transform.position = v;
         }
         if ((Controller.player == 4) && (Controller.player04 == 1))
         {
-            var x05 = 2;
             var v = transform.position;
-            v.x = x05;
+            v.x = 2;
             transform.position = v;
         }
         if ((Controller.player == 4) && (Controller.player04 == 0))
         {
-            var x05 = (float)0.74;
             var v = transform.position;
-            v.x = x05;
+            v.x = 0.74f;
             transform.position = v;
         }
         if ((Controller.player == 5) && (Controller.player05 == 1))
         {
-            var x06 = 2;
             var v = transform.position;
-            v.x = x06;
+            v.x = 2;
             transform.position = v;
         }
         if ((Controller.player == 5) && (Controller.player05 == 0))
         {
-            var x06 = (float)0.74;
             var v = transform.position;
-            v.x = x06;
+            v.x = 0.74f;
             transform.position = v;
         }
         if ((Controller.player == 6) && (Controller.player06 == 1))
         {
-            var x07 = 2;
             var v = transform.position;
-            v.x = x07;
+            v.x = 2;
             transform.position = v;
         }
         if ((Controller.player == 6) && (Controller.player06 == 0))
         {
-            var x07 = (float)0.74;
             var v = transform.position;
-            v.x = x07;
+            v.x = 0.74f;
             transform.position = v;
         }
 

@@ -18,10 +18,10 @@ public class ButtonVolumeController : MonoBehaviour
     public void Update()
     {
         if (Controller.volume == 0) AudioListener.volume = 0;
-        if (Controller.volume == 1) AudioListener.volume = (float)0.2;
-        if (Controller.volume == 2) AudioListener.volume = (float)0.4;
-        if (Controller.volume == 3) AudioListener.volume = (float)0.6;
-        if (Controller.volume == 4) AudioListener.volume = (float)0.8;
+        if (Controller.volume == 1) AudioListener.volume = 0.2f;
+        if (Controller.volume == 2) AudioListener.volume = 0.4f;
+        if (Controller.volume == 3) AudioListener.volume = 0.6f;
+        if (Controller.volume == 4) AudioListener.volume = 0.8f;
         if (Controller.volume == 5) AudioListener.volume = 1;
 
     }

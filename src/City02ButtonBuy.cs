@@ -12,16 +12,14 @@ public class City02ButtonBuy : MonoBehaviour
     {
         if (Controller.location02 == 1)
         {
-            var x03 = 2;
             var v = transform.position;
-            v.x = x03;
+            v.x = 2;
             transform.position = v;
         }
         if (Controller.location02 == 0)
         {
-            var x03 = (float)0.74;
             var v = transform.position;
-            v.x = x03;
+            v.x = 0.74f;
             transform.position = v;
         }
 

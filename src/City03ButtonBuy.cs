@@ -12,16 +12,14 @@ public class City03ButtonBuy : MonoBehaviour
     {
         if (Controller.location03 == 1)
         {
-            var x03 = 2;
             var v = transform.position;
-            v.x = x03;
+            v.x = 2;
             transform.position = v;
         }
         if (Controller.location03 == 0)
         {
-            var x03 = (float)0.26;
             var v = transform.position;
-            v.x = x03;
+            v.x = 0.26f;
             transform.position = v;
         }
 

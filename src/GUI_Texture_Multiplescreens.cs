@@ -44,8 +44,8 @@ public class GUI_Texture_Multiplescreens : MonoBehaviour
         GUI.skin = this.guiSkin;
         // Authored rects are in a 1920x1080 space; the matrix scales them to the real screen, e.g.
         // 960x540 gives a factor of 0.5 on both axes.
-        float num = ((float) Screen.width) / this.native_width;
-        float num2 = ((float) Screen.height) / this.native_height;
+        float num = Screen.width / this.native_width;
+        float num2 = Screen.height / this.native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
         // An 800-pixel-wide screen always takes the landscape rect, whatever the reported
         // orientation.

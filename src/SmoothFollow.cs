@@ -24,7 +24,7 @@ public class SmoothFollow : MonoBehaviour
 	{
 		// Looks up CameraPoint every frame, replacing any target set in the inspector.
 		target = GameObject.Find("CameraPoint").transform;
-		if (!(bool) target)
+		if (!target)
 		{
 			return;
 		}
