@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shows city 2's price as "$ " followed by the number, for example "$ 500", and hides it once the
@@ -10,7 +9,7 @@ public class City02PriceController : MonoBehaviour
 {
     public void Update()
     {
-        ((GUIText)GetComponent(typeof(GUIText))).text = RuntimeServices.op_Addition("$ ", Controller.location02Price.ToString());
+        ((GUIText)GetComponent(typeof(GUIText))).text = "$ " + Controller.location02Price.ToString();
         if (Controller.location02 == 1) ((GUIText)GetComponent(typeof(GUIText))).enabled = false;
     }
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shows "$ " followed by city 3's price, and hides the label once location03 is 1.
@@ -9,7 +8,7 @@ public class City03PriceController : MonoBehaviour
 {
     public void Update()
     {
-        ((GUIText)GetComponent(typeof(GUIText))).text = RuntimeServices.op_Addition("$ ", Controller.location03Price.ToString());
+        ((GUIText)GetComponent(typeof(GUIText))).text = "$ " + Controller.location03Price.ToString();
         if (Controller.location03 == 1) ((GUIText)GetComponent(typeof(GUIText))).enabled = false;
     }
 }

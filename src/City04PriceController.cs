@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shows "$ " followed by city 4's price, and hides the label once location04 is 1.
@@ -9,7 +8,7 @@ public class City04PriceController : MonoBehaviour
 {
     public void Update()
     {
-        ((GUIText)GetComponent(typeof(GUIText))).text = RuntimeServices.op_Addition("$ ", Controller.location04Price.ToString());
+        ((GUIText)GetComponent(typeof(GUIText))).text = "$ " + Controller.location04Price.ToString();
         if (Controller.location04 == 1) ((GUIText)GetComponent(typeof(GUIText))).enabled = false;
     }
 }

@@ -1,5 +1,3 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -21,6 +19,6 @@ public class ScoreTableDistance : MonoBehaviour
     public virtual void Update()
     {
         // Shows the distance with one decimal, e.g. 123.456 becomes "123.5 m".
-        base.guiText.text = RuntimeServices.op_Addition(Controller.distance.ToString("F1"), " m");
+        base.guiText.text = Controller.distance.ToString("F1") + " m";
     }
 }

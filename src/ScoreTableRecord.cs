@@ -1,5 +1,3 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -21,7 +19,7 @@ public class ScoreTableRecord : MonoBehaviour
     public virtual void Update()
     {
         // Redrawn every frame so it follows changes to the record.
-        base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.record.ToString());
+        base.guiText.text = "$ " + Controller.record.ToString();
     }
 
     public virtual void UpdateRecord()

@@ -1,5 +1,3 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -21,6 +19,6 @@ public class ScoreTableScore : MonoBehaviour
     public virtual void Update()
     {
         // Shows only the money collected in this run.
-        base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.money.ToString());
+        base.guiText.text = "$ " + Controller.money.ToString();
     }
 }

@@ -1,5 +1,3 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -36,6 +34,6 @@ public class ScoreTableTotal : MonoBehaviour
 
     public virtual void Update()
     {
-        base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.total.ToString());
+        base.guiText.text = "$ " + Controller.total.ToString();
     }
 }

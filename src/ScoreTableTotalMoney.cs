@@ -1,5 +1,3 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -17,6 +15,6 @@ public class ScoreTableTotalMoney : MonoBehaviour
     public virtual void Update()
     {
         // Shows the total saved across runs.
-        base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.totalMoney.ToString());
+        base.guiText.text = "$ " + Controller.totalMoney.ToString();
     }
 }
