@@ -19,7 +19,4 @@ public class BackGroundCity : MonoBehaviour
         vector.z = num;
         transform.position = vector;
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -28,7 +28,4 @@ public class BackGroundLoading : MonoBehaviour
             Application.LoadLevel("location04");
         }
     }
-    public virtual void Main()
-    {
-    }
 }

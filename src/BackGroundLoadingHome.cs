@@ -12,7 +12,4 @@ public class BackGroundLoadingHome : MonoBehaviour
         yield return new WaitForSeconds(3);
         Application.LoadLevel("MenuMain");
     }
-    public virtual void Main()
-    {
-    }
 }

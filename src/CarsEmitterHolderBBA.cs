@@ -51,7 +51,4 @@ public class CarsEmitterHolderBBA : MonoBehaviour
         // change loop.
         Start();
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -55,7 +55,4 @@ public class CarsEmitterHolderBBAA : MonoBehaviour
         // within 0.1 seconds.
         Start();
     }
-    public virtual void Main()
-    {
-    }
 }

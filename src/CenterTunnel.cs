@@ -6,14 +6,6 @@ public class CenterTunnel : MonoBehaviour
 {
     public Transform main;
 
-    public CenterTunnel()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Start()
     {
         this.main = GameObject.Find("Player").transform;

@@ -7,10 +7,6 @@ public class CityCreator : MonoBehaviour
     public Transform main;
     public GameObject location;
 
-    public CityCreator()
-    {
-    }
-
     /// <summary>
     /// When the player reaches this trigger, the next segment is placed 70 units ahead of the
     /// player and this trigger is removed so it fires once.
@@ -26,10 +22,6 @@ public class CityCreator : MonoBehaviour
             obj6.transform.position = vector2;
             UnityEngine.Object.Destroy(base.gameObject);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 
     public virtual void Start()

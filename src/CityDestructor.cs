@@ -5,14 +5,6 @@ using UnityEngine;
 [Serializable]
 public class CityDestructor : MonoBehaviour
 {
-    public CityDestructor()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     /// <summary>
     /// Removes the whole segment one second after the player leaves it, so it is not destroyed
     /// while still in view.

@@ -154,7 +154,4 @@ public class Controller : MonoBehaviour
         yield return new WaitForSeconds(2);
         Application.LoadLevel("MenuMain");
     }
-    public virtual void Main()
-    {
-    }
 }

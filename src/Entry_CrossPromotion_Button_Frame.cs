@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Entry_CrossPromotion_Button_Frame : MonoBehaviour
 {
-    public Entry_CrossPromotion_Button_Frame()
-    {
-    }
-
     /// <summary>
     /// Runs when the sibling GUI button forwards its tap.
     /// </summary>
@@ -20,9 +16,5 @@ public class Entry_CrossPromotion_Button_Frame : MonoBehaviour
         // Destroys the whole pop-up through the parent, so the button must sit under the pop-up
         // root.
         UnityEngine.Object.Destroy(base.transform.parent.gameObject);
-    }
-
-    public virtual void Main()
-    {
     }
 }

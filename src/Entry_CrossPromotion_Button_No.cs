@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Entry_CrossPromotion_Button_No : MonoBehaviour
 {
-    public Entry_CrossPromotion_Button_No()
-    {
-    }
-
     /// <summary>
     /// Dismisses the pop-up without opening the store.
     /// </summary>
@@ -16,10 +12,6 @@ public class Entry_CrossPromotion_Button_No : MonoBehaviour
         base.audio.Play();
         Controller.showingQuestion = false;
         UnityEngine.Object.Destroy(base.transform.parent.gameObject);
-    }
-
-    public virtual void Main()
-    {
     }
 
     public virtual void Start()

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Entry_CrossPromotion_Button_Yes : MonoBehaviour
 {
-    public Entry_CrossPromotion_Button_Yes()
-    {
-    }
-
     /// <summary>
     /// Opens the store page, then clears the flag and removes the pop-up root.
     /// </summary>
@@ -17,9 +13,5 @@ public class Entry_CrossPromotion_Button_Yes : MonoBehaviour
         Application.OpenURL("market://details?id=com.welrotra.policeclashracing3d");
         Controller.showingQuestion = false;
         UnityEngine.Object.Destroy(base.transform.parent.gameObject);
-    }
-
-    public virtual void Main()
-    {
     }
 }

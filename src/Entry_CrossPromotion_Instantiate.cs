@@ -9,14 +9,6 @@ public class Entry_CrossPromotion_Instantiate : MonoBehaviour
     public GameObject entry_CrossPromotion_02;
     public GameObject entry_CrossPromotion_03;
 
-    public Entry_CrossPromotion_Instantiate()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     /// <summary>
     /// Waits one second, then shows one of the three pop-ups at random.
     /// </summary>

@@ -33,10 +33,6 @@ public class GUI_Texture_Multiplescreens : MonoBehaviour
         this.depth = 1;
     }
 
-    public virtual void Main()
-    {
-    }
-
     public virtual void OnGUI()
     {
         GUI.depth = this.depth;

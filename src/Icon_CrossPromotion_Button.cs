@@ -4,14 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Icon_CrossPromotion_Button : MonoBehaviour
 {
-    public Icon_CrossPromotion_Button()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     /// <summary>
     /// Opens the store page and removes the parent object when the icon is tapped.
     /// </summary>

@@ -14,7 +14,4 @@ public class LaneSet : MonoBehaviour
         vector.z = num;
         transform.position = vector;
     }
-    public virtual void Main()
-    {
-    }
 }

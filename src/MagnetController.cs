@@ -35,7 +35,4 @@ public class MagnetController : MonoBehaviour
         time--;
         StartCoroutine_Auto(Start());
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -39,7 +39,4 @@ public class MagnetEmitter : MonoBehaviour
             StartCoroutine_Auto(Start());
         }
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -47,7 +47,4 @@ public class MagnetEmitterHolder : MonoBehaviour
         // Start re-finds "Player" and starts Restart again, so the lane changes keep going.
         Start();
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -40,7 +40,4 @@ public class PlayerEmitter : MonoBehaviour
             Instantiate(player06);
         }
     }
-    public virtual void Main()
-    {
-    }
 }

@@ -7,14 +7,6 @@ public class ScoreTableButtonHome : MonoBehaviour
     public GameObject ShowAds;
     public GameObject BackGroundLoadingHome;
 
-    public ScoreTableButtonHome()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Update()
     {
         // Acts on release inside this GUITexture.

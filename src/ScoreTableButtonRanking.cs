@@ -4,14 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ScoreTableButtonRanking : MonoBehaviour
 {
-    public ScoreTableButtonRanking()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     /// <summary>
     /// Reloads the scene for the current location: 1 to 4 map to location01, 03, 05 and 06; any
     /// other value loads nothing.

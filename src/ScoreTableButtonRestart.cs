@@ -7,14 +7,6 @@ public class ScoreTableButtonRestart : MonoBehaviour
     public GameObject ShowAds;
     public GameObject BackGroundLoading;
 
-    public ScoreTableButtonRestart()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Update()
     {
         // Same as Home, but spawns the restart loading screen.

@@ -4,14 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ScoreTableDistance : MonoBehaviour
 {
-    public ScoreTableDistance()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Start()
     {
     }

@@ -4,14 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ScoreTableRecord : MonoBehaviour
 {
-    public ScoreTableRecord()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Start()
     {
     }

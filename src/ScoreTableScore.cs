@@ -4,14 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ScoreTableScore : MonoBehaviour
 {
-    public ScoreTableScore()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Start()
     {
     }

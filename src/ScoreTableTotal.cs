@@ -7,14 +7,6 @@ public class ScoreTableTotal : MonoBehaviour
 {
     public GameObject newHighScore;
 
-    public ScoreTableTotal()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual IEnumerator Start()
     {
         // Total is money plus distance, truncated, e.g. 40 money and 123.9 m gives 163.

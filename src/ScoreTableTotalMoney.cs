@@ -4,14 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ScoreTableTotalMoney : MonoBehaviour
 {
-    public ScoreTableTotalMoney()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Update()
     {
         // Shows the total saved across runs.

@@ -6,14 +6,6 @@ public class Times : MonoBehaviour
 {
     public Transform main;
 
-    public Times()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void OnTriggerEnter(Collider other)
     {
         // Pickups do nothing once the player has crashed.

@@ -4,14 +4,6 @@ using UnityEngine;
 [Serializable]
 public class TimesController2 : MonoBehaviour
 {
-    public TimesController2()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual void Start()
     {
     }

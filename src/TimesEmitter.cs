@@ -32,10 +32,6 @@ public class TimesEmitter : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
     public virtual IEnumerator Start()
     {
         // Float Range, so the interval is any value from 14 to 16 seconds.

@@ -7,14 +7,6 @@ public class TimesEmitterHolderCity01 : MonoBehaviour
 {
     public Transform main;
 
-    public TimesEmitterHolderCity01()
-    {
-    }
-
-    public virtual void Main()
-    {
-    }
-
     public virtual IEnumerator Restart()
     {
         // Picks one of three lane x positions.

@@ -31,10 +31,6 @@ public class TunnelEmitter : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
     public virtual IEnumerator Start()
     {
         // Tunnels come every 12 to 18 seconds, at random.
