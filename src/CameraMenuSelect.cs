@@ -40,14 +40,14 @@ public class CameraMenuSelect : MonoBehaviour
 		{
 			return;
 		}
-		Touch val = Input.GetTouch(0);
-		if (val.phase == TouchPhase.Began)
+		Touch touch = Input.GetTouch(0);
+		if (touch.phase == TouchPhase.Began)
 		{
-			firstPressPos = new Vector2(val.position.x, val.position.y);
+			firstPressPos = new Vector2(touch.position.x, touch.position.y);
 		}
-		if (val.phase == TouchPhase.Ended)
+		if (touch.phase == TouchPhase.Ended)
 		{
-			secondPressPos = new Vector2(val.position.x, val.position.y);
+			secondPressPos = new Vector2(touch.position.x, touch.position.y);
 			// Normalized so the tests below depend on the swipe's direction, not its length.
 			currentSwipe = new Vector3(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
 			currentSwipe.Normalize();

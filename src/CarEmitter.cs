@@ -14,13 +14,13 @@ public class CarEmitter : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 		// The int Range excludes 6, so indices run 0–5 and vehicles needs at least six entries.
 		var clone = (GameObject) UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, 6)]);
-		float num = base.transform.position.x;
+		float x = base.transform.position.x;
 		Vector3 position = clone.transform.position;
-		position.x = num;
+		position.x = x;
 		clone.transform.position = position;
-		float num2 = base.transform.position.z;
+		float z = base.transform.position.z;
 		Vector3 position2 = clone.transform.position;
-		position2.z = num2;
+		position2.z = z;
 		clone.transform.position = position2;
 	}
 }

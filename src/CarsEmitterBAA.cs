@@ -30,13 +30,13 @@ public class CarsEmitterBAA : MonoBehaviour
 		{
 			// Indices run 0–7, so vehicles needs at least eight entries.
 			var clone = (GameObject) UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, 8)]);
-			float num = base.transform.position.x;
+			float x = base.transform.position.x;
 			Vector3 position = clone.transform.position;
-			position.x = num;
+			position.x = x;
 			clone.transform.position = position;
-			float num2 = base.transform.position.z;
+			float z = base.transform.position.z;
 			Vector3 position2 = clone.transform.position;
-			position2.z = num2;
+			position2.z = z;
 			clone.transform.position = position2;
 		}
 		StartCoroutine(Start());

@@ -15,11 +15,11 @@ public class CityCreator : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-            GameObject obj6 = (GameObject) UnityEngine.Object.Instantiate(this.location);
-            float num2 = this.main.transform.position.z + 70f;
-            Vector3 vector2 = obj6.transform.position;
-            vector2.z = num2;
-            obj6.transform.position = vector2;
+            GameObject segment = (GameObject) UnityEngine.Object.Instantiate(this.location);
+            float z = this.main.transform.position.z + 70f;
+            Vector3 position = segment.transform.position;
+            position.z = z;
+            segment.transform.position = position;
             UnityEngine.Object.Destroy(base.gameObject);
         }
     }

@@ -39,9 +39,9 @@ public class GUI_Texture_Multiplescreens : MonoBehaviour
         GUI.skin = this.guiSkin;
         // Authored rects are in a 1920x1080 space; the matrix scales them to the real screen, e.g.
         // 960x540 gives a factor of 0.5 on both axes.
-        float num = Screen.width / this.native_width;
-        float num2 = Screen.height / this.native_height;
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+        float scaleX = Screen.width / this.native_width;
+        float scaleY = Screen.height / this.native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
         // An 800-pixel-wide screen always takes the landscape rect, whatever the reported
         // orientation.
         if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.Landscape) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight))

@@ -28,14 +28,14 @@ public class MagnetEmitter : MonoBehaviour
         {
             GameObject clone = (GameObject)Instantiate(fuel);
             float x = transform.position.x;
-            Vector3 vector = clone.transform.position;
+            Vector3 position = clone.transform.position;
             // Only x and z are copied; y comes from the prefab.
-            vector.x = x;
-            clone.transform.position = vector;
+            position.x = x;
+            clone.transform.position = position;
             float z = transform.position.z;
-            Vector3 vector0 = clone.transform.position;
-            vector0.z = z;
-            clone.transform.position = vector0;
+            Vector3 position2 = clone.transform.position;
+            position2.z = z;
+            clone.transform.position = position2;
             StartCoroutine_Auto(Start());
         }
     }

@@ -28,22 +28,21 @@ public class SmoothFollow : MonoBehaviour
 			return;
 		}
 
-		float num = target.eulerAngles.y;
-		float num2 = target.position.y + height;
-		float num3 = base.transform.eulerAngles.y;
-		float num4 = base.transform.position.y;
+		float wantedRotationAngle = target.eulerAngles.y;
+		float wantedHeight = target.position.y + height;
+		float currentRotationAngle = base.transform.eulerAngles.y;
+		float currentHeight = base.transform.position.y;
 		// Eases yaw and height by damping × deltaTime. With heightDamping 2 at 60 fps, each frame
 		// closes 1/30 of the height gap.
-		num3 = Mathf.LerpAngle(num3, num, rotationDamping * Time.deltaTime);
-		num4 = Mathf.Lerp(num4, num2, heightDamping * Time.deltaTime);
-		Quaternion quaternion = Quaternion.Euler(0f, num3, 0f);
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+		Quaternion currentRotation = Quaternion.Euler(0f, currentRotationAngle, 0f);
 		base.transform.position = target.position;
 		// Places the camera distance units behind the target along the eased yaw only, with no
 		// pitch.
-		base.transform.position -= quaternion * Vector3.forward * distance;
-		num2 = num4;
+		base.transform.position -= currentRotation * Vector3.forward * distance;
 		Vector3 position = base.transform.position;
-		position.y = num2;
+		position.y = currentHeight;
 		base.transform.position = position;
 		// Aims only after the final position is set.
 		base.transform.LookAt(target);

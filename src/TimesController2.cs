@@ -20,9 +20,9 @@ public class TimesController2 : MonoBehaviour
         if (!Controller.playerCrashed)
         {
             // Moves the marker left by 0.006 units a second while the player is alive.
-            float num3 = base.transform.position.x - (0.006f * Time.deltaTime);
+            float x = base.transform.position.x - (0.006f * Time.deltaTime);
             Vector3 position = base.transform.position;
-            position.x = num3;
+            position.x = x;
             base.transform.position = position;
         }
         // Fuel runs out below 0.06; the low warning starts below 0.1.

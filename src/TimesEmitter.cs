@@ -18,15 +18,15 @@ public class TimesEmitter : MonoBehaviour
         // Only spawns while the player is alive and has fuel; otherwise the loop stops for good.
         if (!Controller.playerCrashed && Controller.fuel)
         {
-            GameObject obj2 = (GameObject) UnityEngine.Object.Instantiate(this.fuel);
+            GameObject clone = (GameObject) UnityEngine.Object.Instantiate(this.fuel);
             float x = base.transform.position.x;
-            Vector3 position = obj2.transform.position;
+            Vector3 position = clone.transform.position;
             position.x = x;
-            obj2.transform.position = position;
+            clone.transform.position = position;
             float z = base.transform.position.z;
-            Vector3 vector5 = obj2.transform.position;
-            vector5.z = z;
-            obj2.transform.position = vector5;
+            Vector3 position2 = clone.transform.position;
+            position2.z = z;
+            clone.transform.position = position2;
             // Restarts the wait, so pickups keep coming every 14 to 16 seconds.
             base.StartCoroutine(this.Start());
         }

@@ -18,15 +18,15 @@ public class TunnelEmitter : MonoBehaviour
         // Only spawns while the player is alive and has fuel; otherwise the loop ends.
         if (!Controller.playerCrashed && Controller.fuel)
         {
-            GameObject obj2 = (GameObject) UnityEngine.Object.Instantiate(this.tunnel);
+            GameObject clone = (GameObject) UnityEngine.Object.Instantiate(this.tunnel);
             float x = base.transform.position.x;
-            Vector3 position = obj2.transform.position;
+            Vector3 position = clone.transform.position;
             position.x = x;
-            obj2.transform.position = position;
+            clone.transform.position = position;
             float z = base.transform.position.z;
-            Vector3 vector5 = obj2.transform.position;
-            vector5.z = z;
-            obj2.transform.position = vector5;
+            Vector3 position2 = clone.transform.position;
+            position2.z = z;
+            clone.transform.position = position2;
             base.StartCoroutine(this.Start());
         }
     }
